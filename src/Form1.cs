@@ -197,9 +197,9 @@ namespace SMETester
                 // never sees a zero count.
                 for (Int32 ii = 0; ii < g_arrINumOfQues[i]; ii++)
                 {
-                    // This is integer division. Four questions give 25 each, for a total of 100.
-                    // Three questions give 33 each, so a perfect score totals 99.
-                    g_arrFEachQWorth[i, ii] = 100 / g_arrINumOfQues[i];
+                    // This is float division, so a perfect score totals 100. Four questions give
+                    // 25 each, three give 33.33 each.
+                    g_arrFEachQWorth[i, ii] = 100f / g_arrINumOfQues[i];
                 }
             }
         }
@@ -234,6 +234,8 @@ namespace SMETester
             Registry.SetValue(g_keyName, "lastip", "", RegistryValueKind.String);
             Registry.SetValue(g_keyName, "lastused", g_strTodaysDate, RegistryValueKind.String);
             g_iNumTimesLicenseEnterredWrong = Convert.ToInt16(Registry.GetValue(g_keyName, "numtimeslicenseenterredwrong", ""));
+            // The user's splash setting, which fnSaveWriteAppSettingsFile writes to mem.txt.
+            g_bSplashOnStartup = (Convert.ToString(Registry.GetValue(g_keyName, "SplashOnStartup", "")) == "1");
         }
         public void fnFigureLicenseOrDemo()
         {
@@ -673,12 +675,14 @@ namespace SMETester
                             if (MyForm.MyScoreReturned >= 1)          // gets awarded full amount percentage
                             {
                                 g_fMyScore += g_arrFEachQWorth[g_iSelectApp, iHarryCarryCarry];
+                                g_fLastAnswerWorth = g_arrFEachQWorth[g_iSelectApp, iHarryCarryCarry];
                             }
                             else                                        // gets awarded either partial or no percentage
                             {
                                 // A partial score scales the worth. For example, 0.5 on a 25-point
                                 // question adds 12.5.
                                 g_fMyScore += (g_arrFEachQWorth[g_iSelectApp, iHarryCarryCarry] * MyForm.MyScoreReturned);
+                                g_fLastAnswerWorth = (g_arrFEachQWorth[g_iSelectApp, iHarryCarryCarry] * MyForm.MyScoreReturned);
                             }
                             // gets user answers and stores
                             strArrArrANS[g_iSelectApp, iHarryCarryCarry] = MyForm.MyUserAnswer;   // stores user input store for back       
@@ -707,6 +711,7 @@ namespace SMETester
                             // mark as no, zero score
                             strArrArrANS[g_iSelectApp, iHarryCarryCarry] = MyForm.MyUserAnswer;   // stores user input not store for back       
                             g_arrFEachAWorth[g_iSelectApp, iHarryCarryCarry] = 0; // zero score               
+                            g_fLastAnswerWorth = 0; // going back takes nothing off
                             
                             MyForm.Close();
                             MyForm.Dispose();
@@ -852,9 +857,8 @@ namespace SMETester
                 {
                     System.IO.StreamWriter writeLastRunDate;
                     writeLastRunDate = new StreamWriter(g_strAppPath + "\\msf\\mumo.txt", false);
-                    // strTodaysDate is the field, which nothing in this class sets before this
-                    // point.
-                    writeLastRunDate.WriteLine("MEMInstall=" + strTodaysDate);
+                    // today's date, worked out by fnFigureDate
+                    writeLastRunDate.WriteLine("MEMInstall=" + g_strTodaysDate);
                     writeLastRunDate.Close();
                 }
                 catch (Exception ex)
