@@ -675,6 +675,7 @@ namespace SMETester
                             if (MyForm.MyScoreReturned >= 1)          // gets awarded full amount percentage
                             {
                                 g_fMyScore += g_arrFEachQWorth[g_iSelectApp, iHarryCarryCarry];
+                                // what this answer added, taken off again if the user goes back
                                 g_fLastAnswerWorth = g_arrFEachQWorth[g_iSelectApp, iHarryCarryCarry];
                             }
                             else                                        // gets awarded either partial or no percentage
