@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace SMETester
 {
     /// <summary>
-    /// The splash Form1_Load shows on its own thread while it loads. It shows only when the
+    /// The splash Form1_Load shows, on Form1's own thread, while it loads. It shows only when the
     /// settings file mem.txt holds SplashOnStartup=1; otherwise every call does nothing.
     /// </summary>
     public partial class SplashScreen : Form
