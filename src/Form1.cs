@@ -121,6 +121,7 @@ namespace SMETester
             catch (Exception ex)
             {
                 Console.WriteLine(ex.ToString());
+                pReadApp.Close();
             }
 
             strArrAPPS = new System.Collections.ArrayList();
@@ -143,8 +144,9 @@ namespace SMETester
                     g_iAppLimit++;
                 }
             }
+            pReadApp.Close();
             // QUES & ANS
-            g_arrINumOfQues = new Int32[10];
+            g_arrINumOfQues = new Int32[g_iMAXAPPS];
             g_strArrTestName = new String[g_iMAXAPPS];
             g_arrFEachQWorth = new float[g_iMAXAPPS, g_iMAXQS];
             g_arrFEachAWorth = new float[g_iMAXAPPS, g_iMAXQS];
@@ -191,6 +193,7 @@ namespace SMETester
                     continue;                    
                 }                
             }
+            pRead.Close();
             for (Int32 i = 0; i < g_iAppLimit; i++)
             {
                 // This loop does not run when a test has zero questions, so the division below
@@ -687,17 +690,20 @@ namespace SMETester
                             }
                             // gets user answers and stores
                             strArrArrANS[g_iSelectApp, iHarryCarryCarry] = MyForm.MyUserAnswer;   // stores user input store for back       
-                            g_arrFEachAWorth[g_iSelectApp, iHarryCarryCarry] = g_arrFEachQWorth[g_iSelectApp, iHarryCarryCarry]; // stores each answer percent worth
+                            g_arrFEachAWorth[g_iSelectApp, iHarryCarryCarry] = g_fLastAnswerWorth; // stores what this answer added
                             MyForm.Close();
                             MyForm.Dispose();
                         }
                         else if (dialogResult == DialogResult.Ignore)        // go back
                         {
                             // Subtracting two combined with the loop's increment steps back one
-                            // question. From the first question the index becomes -1, which throws
-                            // and is caught, and the next pass returns to index 0.
+                            // question, and what that question's answer added is taken off. From
+                            // the first question the index becomes -1, which throws and is caught,
+                            // and the next pass returns to index 0.
                             iHarryCarryCarry -= 2; 
-                            g_fMyScore -= g_fLastAnswerWorth;
+                            MyForm.Dispose();
+                            g_fMyScore -= g_arrFEachAWorth[g_iSelectApp, iHarryCarryCarry + 1];
+                            g_arrFEachAWorth[g_iSelectApp, iHarryCarryCarry + 1] = 0;
                         }
                         else if (dialogResult == DialogResult.Abort)     // skip
                         {
@@ -705,7 +711,7 @@ namespace SMETester
                             g_arrFEachQWorth[g_iSelectApp, iHarryCarryCarry] = 0;
                             MyForm.Close();
                             MyForm.Dispose();
-                            break;
+                            continue;
                         }
                         else  // no, so, 1) fail, 0) fail, 2) fail
                         {
@@ -721,6 +727,7 @@ namespace SMETester
                     catch (Exception ex)
                     {
                         Console.WriteLine(ex.ToString());
+                        MyForm.Dispose();
                     }
                 }
                 MessageBox.Show("Your Score: " + g_fMyScore.ToString());

@@ -107,9 +107,9 @@ namespace Memorizer.Tests
                 else if (form is formTest question)
                 {
                     string typed = Typed.Dequeue();
-                    if (typed == "<back>")
+                    if (typed == "<back>" || typed == "<skip>")
                     {
-                        Click(question, "btnBack");
+                        Click(question, typed == "<back>" ? "btnBack" : "btnSkip");
                         return;
                     }
                     Find<TextBox>(question, "txtAnswer").Text = typed;
