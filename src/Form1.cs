@@ -654,19 +654,19 @@ namespace SMETester
                 // Length counts every cell of the 2D array, 140 with the defaults. Unused cells
                 // are null, so reading one throws, the catch swallows it, and the loop moves on to
                 // the next index.
-                for (Int32 iHarryCarryCarry = 0; iHarryCarryCarry < strArrArrQUES.Length; iHarryCarryCarry++)
+                for (Int32 iQuestion = 0; iQuestion < strArrArrQUES.Length; iQuestion++)
                 {
                     formTest MyForm = new formTest();
 
                     try
                     {
-                        string str_q_to_appData = strArrArrQUES[g_iSelectApp, iHarryCarryCarry];        // gives us = Q10:what is he's nick name? 
+                        string strQuestionLine = strArrArrQUES[g_iSelectApp, iQuestion];        // gives us = Q10:what is he's nick name? 
                         // The question keeps its trailing colon and the answer is everything after
                         // the first colon. A line with no colon gives an empty question and uses
                         // the whole line as the answer.
-                        Int32 iComma = str_q_to_appData.IndexOf(":") + 1;                               // gives us = Q10:
-                        MyForm.MyQuestion = str_q_to_appData.Substring(0, (iComma));                     // puts Q10: on form
-                        string strAnswerAppData = str_q_to_appData.Substring(iComma);       // the expected answer
+                        Int32 iColon = strQuestionLine.IndexOf(":") + 1;                               // gives us = Q10:
+                        MyForm.MyQuestion = strQuestionLine.Substring(0, (iColon));                     // puts Q10: on form
+                        string strAnswerAppData = strQuestionLine.Substring(iColon);       // the expected answer
                         MyForm.MyAnswer = strAnswerAppData;                                 // gets Whats his Nick name to compare to user input
 
                         dialogResult = MyForm.ShowDialog();                                 // test form
@@ -677,20 +677,20 @@ namespace SMETester
                             // gets awared percentage
                             if (MyForm.MyScoreReturned >= 1)          // gets awarded full amount percentage
                             {
-                                g_fMyScore += g_arrFEachQWorth[g_iSelectApp, iHarryCarryCarry];
+                                g_fMyScore += g_arrFEachQWorth[g_iSelectApp, iQuestion];
                                 // what this answer added, taken off again if the user goes back
-                                g_fLastAnswerWorth = g_arrFEachQWorth[g_iSelectApp, iHarryCarryCarry];
+                                g_fLastAnswerWorth = g_arrFEachQWorth[g_iSelectApp, iQuestion];
                             }
                             else                                        // gets awarded either partial or no percentage
                             {
                                 // A partial score scales the worth. For example, 0.5 on a 25-point
                                 // question adds 12.5.
-                                g_fMyScore += (g_arrFEachQWorth[g_iSelectApp, iHarryCarryCarry] * MyForm.MyScoreReturned);
-                                g_fLastAnswerWorth = (g_arrFEachQWorth[g_iSelectApp, iHarryCarryCarry] * MyForm.MyScoreReturned);
+                                g_fMyScore += (g_arrFEachQWorth[g_iSelectApp, iQuestion] * MyForm.MyScoreReturned);
+                                g_fLastAnswerWorth = (g_arrFEachQWorth[g_iSelectApp, iQuestion] * MyForm.MyScoreReturned);
                             }
                             // gets user answers and stores
-                            strArrArrANS[g_iSelectApp, iHarryCarryCarry] = MyForm.MyUserAnswer;   // stores user input store for back       
-                            g_arrFEachAWorth[g_iSelectApp, iHarryCarryCarry] = g_fLastAnswerWorth; // stores what this answer added
+                            strArrArrANS[g_iSelectApp, iQuestion] = MyForm.MyUserAnswer;   // stores user input store for back       
+                            g_arrFEachAWorth[g_iSelectApp, iQuestion] = g_fLastAnswerWorth; // stores what this answer added
                             MyForm.Close();
                             MyForm.Dispose();
                         }
@@ -700,15 +700,15 @@ namespace SMETester
                             // question, and what that question's answer added is taken off. From
                             // the first question the index becomes -1, which throws and is caught,
                             // and the next pass returns to index 0.
-                            iHarryCarryCarry -= 2; 
+                            iQuestion -= 2; 
                             MyForm.Dispose();
-                            g_fMyScore -= g_arrFEachAWorth[g_iSelectApp, iHarryCarryCarry + 1];
-                            g_arrFEachAWorth[g_iSelectApp, iHarryCarryCarry + 1] = 0;
+                            g_fMyScore -= g_arrFEachAWorth[g_iSelectApp, iQuestion + 1];
+                            g_arrFEachAWorth[g_iSelectApp, iQuestion + 1] = 0;
                         }
                         else if (dialogResult == DialogResult.Abort)     // skip
                         {
                             // question is skipped, so it is not worth anything at all
-                            g_arrFEachQWorth[g_iSelectApp, iHarryCarryCarry] = 0;
+                            g_arrFEachQWorth[g_iSelectApp, iQuestion] = 0;
                             MyForm.Close();
                             MyForm.Dispose();
                             continue;
@@ -716,8 +716,8 @@ namespace SMETester
                         else  // no, so, 1) fail, 0) fail, 2) fail
                         {
                             // mark as no, zero score
-                            strArrArrANS[g_iSelectApp, iHarryCarryCarry] = MyForm.MyUserAnswer;   // stores user input not store for back       
-                            g_arrFEachAWorth[g_iSelectApp, iHarryCarryCarry] = 0; // zero score               
+                            strArrArrANS[g_iSelectApp, iQuestion] = MyForm.MyUserAnswer;   // stores user input not store for back       
+                            g_arrFEachAWorth[g_iSelectApp, iQuestion] = 0; // zero score               
                             g_fLastAnswerWorth = 0; // going back takes nothing off
                             
                             MyForm.Close();
@@ -755,37 +755,37 @@ namespace SMETester
                 pWriteScore.WriteLine();
                 // These loops use the question count from the file, not the array width, so unused
                 // cells are not written.
-                for (Int32 iKris = 0; iKris < g_arrINumOfQues[g_iSelectApp]; iKris++)
+                for (Int32 iQuestion = 0; iQuestion < g_arrINumOfQues[g_iSelectApp]; iQuestion++)
                 {
-                    pWriteScore.WriteLine("Q" + iKris.ToString() + ":" + strArrArrQUES[g_iSelectApp, iKris]);
+                    pWriteScore.WriteLine("Q" + iQuestion.ToString() + ":" + strArrArrQUES[g_iSelectApp, iQuestion]);
                 }
                 pWriteScore.WriteLine();
-                for (Int32 iKim = 0; iKim < g_arrINumOfQues[g_iSelectApp]; iKim++)
+                for (Int32 iQuestion = 0; iQuestion < g_arrINumOfQues[g_iSelectApp]; iQuestion++)
                 {
-                    pWriteScore.WriteLine("A" + iKim.ToString() + ":" + strArrArrANS[g_iSelectApp, iKim]);
+                    pWriteScore.WriteLine("A" + iQuestion.ToString() + ":" + strArrArrANS[g_iSelectApp, iQuestion]);
                 }
                 pWriteScore.WriteLine();
-                for (Int32 iKanye = 0; iKanye < g_arrINumOfQues[g_iSelectApp]; iKanye++)
+                for (Int32 iQuestion = 0; iQuestion < g_arrINumOfQues[g_iSelectApp]; iQuestion++)
                 {
-                    pWriteScore.WriteLine("V" + iKanye.ToString() + ":" + g_arrFEachAWorth[g_iSelectApp, iKanye]);
+                    pWriteScore.WriteLine("V" + iQuestion.ToString() + ":" + g_arrFEachAWorth[g_iSelectApp, iQuestion]);
                 }
                 pWriteScore.WriteLine();
                 pWriteScore.Close();
                 
-                Process proc2 = null;
+                Process procViewer = null;
                 
-                string _sTargetKeyName = string.Format("C:\\program files (x86)\\LansaTix\\memorizer\\");
+                string strInstallFolder = string.Format("C:\\program files (x86)\\LansaTix\\memorizer\\");
 
-                proc2 = new Process();
-                proc2.StartInfo.WorkingDirectory = _sTargetKeyName;
-                proc2.StartInfo.FileName = "myscore.txt";
-                proc2.StartInfo.Arguments = string.Format("C-Sharp Console application");
-                proc2.StartInfo.CreateNoWindow = false;
+                procViewer = new Process();
+                procViewer.StartInfo.WorkingDirectory = strInstallFolder;
+                procViewer.StartInfo.FileName = "myscore.txt";
+                procViewer.StartInfo.Arguments = string.Format("C-Sharp Console application");
+                procViewer.StartInfo.CreateNoWindow = false;
                 // The process opens the text file with whatever program is registered for .txt.
-                proc2.Start();
+                procViewer.Start();
 
                 // This blocks the form until the viewer program is closed.
-                proc2.WaitForExit();
+                procViewer.WaitForExit();
             }
             catch (Exception ex)
             {
