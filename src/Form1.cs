@@ -800,7 +800,7 @@ namespace SMETester
 
         }
 
-        private void dToolStripMenuItem_Click(object sender, EventArgs e)
+        private void purchaseToolStripMenuItem_Click(object sender, EventArgs e)
         {
             System.Diagnostics.Process shopArcticSite = new System.Diagnostics.Process();
             shopArcticSite.EnableRaisingEvents = false;

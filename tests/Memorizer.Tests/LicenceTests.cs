@@ -26,7 +26,7 @@ namespace Memorizer.Tests
             run.Seed(0, 0);
             run.OnMain = main =>
             {
-                ((ToolStripMenuItem)main.MainMenuStrip.Items[0]).DropDownItems["dToolStripMenuItem"].PerformClick();
+                ((ToolStripMenuItem)main.MainMenuStrip.Items[0]).DropDownItems["purchaseToolStripMenuItem"].PerformClick();
                 main.Close();
             };
             run.Start();
