@@ -72,9 +72,6 @@ namespace SMETester
         // MY INITIALIZE 
         private void fnMyInitialize()
         {
-            Int32 iLength = 0;
-            Boolean bString1IsLonger = false;
-            Boolean bString2IsLonger = false;
             // The date must be worked out first. The first-run registry step stores
             // g_strTodaysDate as the install date, and fnCheckIfDemo splits dates with g_delims,
             // which is also set there.
@@ -139,8 +136,7 @@ namespace SMETester
                 if (strLineApp.ToLower().StartsWith("test"))
                 {
                     iEquals = strLineApp.IndexOf("=") + 1;
-                    string stringBorrowed = strLineApp.Substring(iEquals);
-                    strArrAPPS.Add(stringBorrowed);
+                    strArrAPPS.Add(strLineApp.Substring(iEquals));
                     g_iAppLimit++;
                 }
             }
@@ -155,7 +151,6 @@ namespace SMETester
             String strLine;
             Int32 iTestCount = 0;
             Int32 iTestQAACount = 0;
-            String strScratch = null;
 
             while ((strLine = pRead.ReadLine()) != null)
             {
@@ -176,19 +171,15 @@ namespace SMETester
                 // full text is what the summary file prints.
                 if (strLine.ToLower().StartsWith("app:") || strLine.ToLower().StartsWith("test:"))
                 {
-                    String strTestName = strLine;
-                    
-                    g_strArrTestName[iTestCount] = strTestName;
+                    g_strArrTestName[iTestCount] = strLine;
                     continue;                    
                 }
                 else
                 {
-                    // a,b,c                 
-                    String strAbc = strLine;                  
                     // Every line that is neither a separator nor a header counts as a question,
                     // blank lines included. The per-test count must stay below g_iMAXQS to fit the
                     // row.
-                    strArrArrQUES[iTestCount, iTestQAACount] = strAbc;
+                    strArrArrQUES[iTestCount, iTestQAACount] = strLine;
                     iTestQAACount++;
                     continue;                    
                 }                
@@ -665,9 +656,8 @@ namespace SMETester
                         // the first colon. A line with no colon gives an empty question and uses
                         // the whole line as the answer.
                         Int32 iColon = strQuestionLine.IndexOf(":") + 1;                               // gives us = Q10:
-                        MyForm.MyQuestion = strQuestionLine.Substring(0, (iColon));                     // puts Q10: on form
-                        string strAnswerAppData = strQuestionLine.Substring(iColon);       // the expected answer
-                        MyForm.MyAnswer = strAnswerAppData;                                 // gets Whats his Nick name to compare to user input
+                        MyForm.MyQuestion = strQuestionLine.Substring(0, iColon);                       // puts Q10: on form
+                        MyForm.MyAnswer = strQuestionLine.Substring(iColon);                // the expected answer, to compare to user input
 
                         dialogResult = MyForm.ShowDialog();                                 // test form
 
@@ -732,7 +722,6 @@ namespace SMETester
                 }
                 MessageBox.Show("Your Score: " + g_fMyScore.ToString());
             }
-            int i = 0;
         }       
 
         private void cbxApp_SelectedIndexChanged(object sender, EventArgs e)
@@ -772,14 +761,12 @@ namespace SMETester
                 pWriteScore.WriteLine();
                 pWriteScore.Close();
                 
-                Process procViewer = null;
-                
-                string strInstallFolder = string.Format("C:\\program files (x86)\\LansaTix\\memorizer\\");
+                string strInstallFolder = "C:\\program files (x86)\\LansaTix\\memorizer\\";
 
-                procViewer = new Process();
+                Process procViewer = new Process();
                 procViewer.StartInfo.WorkingDirectory = strInstallFolder;
                 procViewer.StartInfo.FileName = "myscore.txt";
-                procViewer.StartInfo.Arguments = string.Format("C-Sharp Console application");
+                procViewer.StartInfo.Arguments = "C-Sharp Console application";
                 procViewer.StartInfo.CreateNoWindow = false;
                 // The process opens the text file with whatever program is registered for .txt.
                 procViewer.Start();
@@ -880,16 +867,6 @@ namespace SMETester
 
         private void fnFirstTimeCreateAppFile(bool g_bCheckSum)
         {
-
-            // figure today's date
-            string strTodaysDate = "";
-            strTodaysDate = Convert.ToString(DateTime.Now);
-            string strMonth = Convert.ToString(DateTime.Now.Month);
-            string strDay = Convert.ToString(DateTime.Now.Day);
-            string strYear = Convert.ToString(DateTime.Now.Year);
-            strTodaysDate = (fnTwoDigit(strMonth) + "/" + fnTwoDigit(strDay) + "/" + strYear);
-            char[] delim = "/".ToCharArray();       // used for splitting up dates
-
             // create file
             fnSaveWriteAppSettingsFile(g_bCheckSum);
         }
@@ -937,10 +914,10 @@ namespace SMETester
                     writeAppSettingsFile.WriteLine("CheckSum=0");
                 }
                 writeAppSettingsFile.WriteLine("SplashDelay=" + Convert.ToString(g_iSplashDelay));
-                writeAppSettingsFile.WriteLine("Owner=" + Convert.ToString(g_strOwner));
+                writeAppSettingsFile.WriteLine("Owner=" + g_strOwner);
                 
                 writeAppSettingsFile.WriteLine("Batoy=" + g_iBatoy.ToString());
-                writeAppSettingsFile.WriteLine("Batoyip=" + Convert.ToString(g_strBatoyip));
+                writeAppSettingsFile.WriteLine("Batoyip=" + g_strBatoyip);
 
                 writeAppSettingsFile.Close();
             }
