@@ -865,10 +865,10 @@ namespace SMETester
         }
         // called when there is first time user without folder, app settings text file
 
-        private void fnFirstTimeCreateAppFile(bool g_bCheckSum)
+        private void fnFirstTimeCreateAppFile(bool bCheckSum)
         {
             // create file
-            fnSaveWriteAppSettingsFile(g_bCheckSum);
+            fnSaveWriteAppSettingsFile(bCheckSum);
         }
 
         /// <summary>
@@ -888,7 +888,7 @@ namespace SMETester
         /// Splash will check this file to see if the user setting is on or off. 
         /// The setting can always be changed by the user them self. 
         /// </summary>
-        private void fnSaveWriteAppSettingsFile(Boolean g_bCheckSum)
+        private void fnSaveWriteAppSettingsFile(Boolean bCheckSum)
         {
             try
             {
@@ -904,8 +904,8 @@ namespace SMETester
                 {
                     writeAppSettingsFile.WriteLine("SplashOnStartup=0");
                 }
-                // This writes the parameter, which hides the field of the same name.
-                if (g_bCheckSum == true)
+                // This writes the parameter, not the field g_bCheckSum.
+                if (bCheckSum == true)
                 {
                     writeAppSettingsFile.WriteLine("CheckSum=1");
                 }
