@@ -667,17 +667,16 @@ namespace SMETester
                             // gets awared percentage
                             if (MyForm.MyScoreReturned >= 1)          // gets awarded full amount percentage
                             {
-                                g_fMyScore += g_arrFEachQWorth[g_iSelectApp, iQuestion];
-                                // what this answer added, taken off again if the user goes back
                                 g_fLastAnswerWorth = g_arrFEachQWorth[g_iSelectApp, iQuestion];
                             }
                             else                                        // gets awarded either partial or no percentage
                             {
                                 // A partial score scales the worth. For example, 0.5 on a 25-point
                                 // question adds 12.5.
-                                g_fMyScore += (g_arrFEachQWorth[g_iSelectApp, iQuestion] * MyForm.MyScoreReturned);
                                 g_fLastAnswerWorth = (g_arrFEachQWorth[g_iSelectApp, iQuestion] * MyForm.MyScoreReturned);
                             }
+                            // what this answer added, taken off again if the user goes back
+                            g_fMyScore += g_fLastAnswerWorth;
                             // gets user answers and stores
                             strArrArrANS[g_iSelectApp, iQuestion] = MyForm.MyUserAnswer;   // stores user input store for back       
                             g_arrFEachAWorth[g_iSelectApp, iQuestion] = g_fLastAnswerWorth; // stores what this answer added
@@ -708,7 +707,6 @@ namespace SMETester
                             // mark as no, zero score
                             strArrArrANS[g_iSelectApp, iQuestion] = MyForm.MyUserAnswer;   // stores user input not store for back       
                             g_arrFEachAWorth[g_iSelectApp, iQuestion] = 0; // zero score               
-                            g_fLastAnswerWorth = 0; // going back takes nothing off
                             
                             MyForm.Close();
                             MyForm.Dispose();
